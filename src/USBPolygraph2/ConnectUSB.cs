@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace USBPolygraph2
+{
+    /// <summary>
+    /// Last wizard screen: starts the polygraph and searches for it until it is connected; Next
+    /// then opens the exam.
+    /// </summary>
+    public partial class ConnectUSB : Form
+    {
+        public ConnectUSB()
+        {
+            InitializeComponent();
+            butNext.Enabled = false;
+            setUILanguage();
+        }
+
+        public void setUILanguage()
+        {
+            int i = (int)Form1.localized.mLanguage;
+            butBack.Text = Form1.localized.Back_Array[i];
+            butNext.Text = Form1.localized.Next_Array[i];
+            butHelp.Text = Form1.localized.Help_Array[i];
+            base.Text = Form1.localized.Connect_USBTxt_Array[i];
+            txt.TextAlign = ContentAlignment.MiddleCenter;
+            txt.Text = Form1.localized.Connect_USB_Array[i] + (Form1.myPolygraph.isUSBConnected()
+                ? Form1.localized.PolyGraph_Connected_Array[i]
+                : Form1.localized.PolyGraph_Not_Connected_Array[i]);
+        }
+
+        /// <summary>
+        /// Device notifications go to the main window, which is known once this is an MDI child.
+        /// </summary>
+        private void ConnectUSB_Load(object sender, EventArgs e)
+        {
+            Form1.myPolygraph.Start(MdiParent.Handle);
+            showConnection();
+            tmrSearch.Start();
+        }
+
+        private void showConnection()
+        {
+            butNext.Enabled = Form1.myPolygraph.isUSBConnected();
+            setUILanguage();
+        }
+
+        private void tmrSearch_Tick(object sender, EventArgs e)
+        {
+            if (!Form1.myPolygraph.isUSBConnected())
+            {
+                Form1.myPolygraph.FindTheHid();
+            }
+            showConnection();
+        }
+
+        private void butNext_Click(object sender, EventArgs e)
+        {
+            new PolygraphForm(false)
+            {
+                MdiParent = MdiParent
+            }.Show();
+            Close();
+        }
+
+        private void butBack_Click(object sender, EventArgs e)
+        {
+            new ConnectHuman
+            {
+                MdiParent = MdiParent
+            }.Show();
+            Close();
+        }
+
+        private void butHelp_Click(object sender, EventArgs e)
+        {
+            Form1.LaunchWebSitePage("connectusb.aspx");
+        }
+    }
+}
