@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace USBPolygraph2
@@ -8,11 +7,17 @@ namespace USBPolygraph2
     /// Last wizard screen: starts the polygraph and searches for it until it is connected; Next
     /// then opens the exam.
     /// </summary>
-    public partial class ConnectUSB : Form
+    public class ConnectUSB : WizardPage
     {
+        private Timer tmrSearch;
+
         public ConnectUSB()
         {
-            InitializeComponent();
+            Name = "ConnectUSB";
+            tmrSearch = new Timer(components);
+            tmrSearch.Interval = 1000;
+            tmrSearch.Tick += new EventHandler(tmrSearch_Tick);
+            Load += new EventHandler(ConnectUSB_Load);
             butNext.Enabled = false;
             setUILanguage();
         }
@@ -24,7 +29,6 @@ namespace USBPolygraph2
             butNext.Text = Form1.localized.Next_Array[i];
             butHelp.Text = Form1.localized.Help_Array[i];
             base.Text = Form1.localized.Connect_USBTxt_Array[i];
-            txt.TextAlign = ContentAlignment.MiddleCenter;
             txt.Text = Form1.localized.Connect_USB_Array[i] + (Form1.myPolygraph.isUSBConnected()
                 ? Form1.localized.PolyGraph_Connected_Array[i]
                 : Form1.localized.PolyGraph_Not_Connected_Array[i]);
@@ -55,25 +59,17 @@ namespace USBPolygraph2
             showConnection();
         }
 
-        private void butNext_Click(object sender, EventArgs e)
+        protected override void butNext_Click(object sender, EventArgs e)
         {
-            new PolygraphForm(false)
-            {
-                MdiParent = MdiParent
-            }.Show();
-            Close();
+            GoTo(new PolygraphForm(false));
         }
 
-        private void butBack_Click(object sender, EventArgs e)
+        protected override void butBack_Click(object sender, EventArgs e)
         {
-            new ConnectHuman
-            {
-                MdiParent = MdiParent
-            }.Show();
-            Close();
+            GoTo(new ConnectHuman());
         }
 
-        private void butHelp_Click(object sender, EventArgs e)
+        protected override void butHelp_Click(object sender, EventArgs e)
         {
             Form1.LaunchWebSitePage("connectusb.aspx");
         }

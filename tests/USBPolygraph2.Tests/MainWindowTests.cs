@@ -13,7 +13,7 @@ namespace USBPolygraph2.Tests
         [Fact]
         public void LanguageChangeRelabelsTheMenuAndOpenScreens()
         {
-            Form1 main = new Form1();
+            Form1 main = StandIn.MainWindow();
             main.Show();
             ExamPrep prep = new ExamPrep { MdiParent = main };
             prep.Show();
@@ -40,7 +40,7 @@ namespace USBPolygraph2.Tests
             File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
             Process.Start("chmod", "+x " + browser).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
-            Form1 main = new Form1();
+            Form1 main = StandIn.MainWindow();
             main.Show();
             ExamPrep prep = new ExamPrep { MdiParent = main };
             prep.Show();

@@ -9,8 +9,7 @@ namespace USBPolygraph2.Tests
     {
         static swExamData NewExam(out PolygraphForm screen)
         {
-            new Form1();
-            Form1.myPolygraph = new swPolygraph();
+            StandIn.MainWindow();
             Form1.myPolygraph.Start(IntPtr.Zero);
             screen = new PolygraphForm(true);
             return new swExamData(screen, new Label(), 63, 90, new Button(), new Button());

@@ -24,6 +24,17 @@ namespace USBPolygraph2.Tests
             Environment.SetEnvironmentVariable("POLYGRAPH_SAMPLES", path);
         }
 
+        /// <summary>
+        /// A new main window over a fresh polygraph and case, with no exam open.
+        /// </summary>
+        public static Form1 MainWindow()
+        {
+            Form1.myPolygraph = new swPolygraph();
+            Form1.gameInfo = new GameInfo();
+            Form1.bPolygraphFormClosed = true;
+            return new Form1();
+        }
+
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

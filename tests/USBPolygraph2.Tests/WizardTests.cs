@@ -13,8 +13,7 @@ namespace USBPolygraph2.Tests
         public void WhatTheWizardStoresReachesTheExamScript()
         {
             StandIn.Plug(StandIn.ORIGINAL_IDS, "70 400 500");
-            Form1.gameInfo = new GameInfo();
-            Form1 main = new Form1();
+            Form1 main = StandIn.MainWindow();
             main.Show();
             ((ToolStripMenuItem)main.MainMenuStrip.Items[1]).DropDownItems[0].PerformClick();
 
@@ -55,8 +54,7 @@ namespace USBPolygraph2.Tests
         public void ConnectUsbEnablesNextOnceConnected()
         {
             StandIn.Plug(null);
-            Form1.myPolygraph = new swPolygraph();
-            Form1 main = new Form1();
+            Form1 main = StandIn.MainWindow();
             main.Show();
             ConnectUSB connect = new ConnectUSB { MdiParent = main };
             connect.Show();

@@ -5,36 +5,25 @@ using System.Windows.Forms;
 
 namespace USBPolygraph2
 {
-    public partial class ConnectUSB
+    /// <summary>
+    /// A wizard screen in ExamPrep's look: a text, Help, Back and Next.
+    /// </summary>
+    public class WizardPage : Form
     {
-        private IContainer components;
-        private Button butNext;
-        private Button butBack;
-        private Button butHelp;
-        private Label txt;
-        private Timer tmrSearch;
+        protected IContainer components = new Container();
+        protected Button butNext;
+        protected Button butBack;
+        protected Button butHelp;
+        protected Label txt;
 
-        protected override void Dispose(bool disposing)
+        public WizardPage()
         {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            components = new Container();
-            tmrSearch = new Timer(components);
             butNext = new Button();
             butBack = new Button();
             butHelp = new Button();
             txt = new Label();
             SuspendLayout();
 
-            tmrSearch.Interval = 1000;
-            tmrSearch.Tick += new EventHandler(tmrSearch_Tick);
             Font = new Font("Courier New", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
 
             butNext.Location = new Point(420, 177);
@@ -62,6 +51,7 @@ namespace USBPolygraph2
             txt.Location = new Point(12, 20);
             txt.Name = "txt";
             txt.TabIndex = 16;
+            txt.TextAlign = ContentAlignment.MiddleCenter;
 
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
@@ -71,12 +61,40 @@ namespace USBPolygraph2
             Controls.Add(butBack);
             Controls.Add(butHelp);
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            Name = "ConnectUSB";
             StartPosition = FormStartPosition.CenterParent;
-            Text = "ConnectUSB";
-            Load += new EventHandler(ConnectUSB_Load);
             ResumeLayout(false);
             PerformLayout();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Opens the screen in the same MDI parent before this one closes, replacing it in place.
+        /// </summary>
+        protected void GoTo(Form screen)
+        {
+            screen.MdiParent = MdiParent;
+            screen.Show();
+            Close();
+        }
+
+        protected virtual void butNext_Click(object sender, EventArgs e)
+        {
+        }
+
+        protected virtual void butBack_Click(object sender, EventArgs e)
+        {
+        }
+
+        protected virtual void butHelp_Click(object sender, EventArgs e)
+        {
         }
     }
 }
