@@ -31,6 +31,11 @@ namespace USBPolygraph2.Tests
             StandIn.Find<ListBox>(questions, "lbSuggested").SelectedIndex = 0;
             StandIn.Click(questions, "butAdd");
             StandIn.Click(questions, "butMoveUp");
+            question.Text = " ";
+            StandIn.Click(questions, "butAdd");
+            question.Text = "Is this a mistake?";
+            StandIn.Click(questions, "butAdd");
+            StandIn.Click(questions, "butDelete");
             StandIn.Click(questions, "butNext");
             StandIn.Click(main.MdiChildren.OfType<ExamPrep>().Single(), "butNext");
             StandIn.Click(main.MdiChildren.OfType<ConnectHuman>().Single(), "butNext");
