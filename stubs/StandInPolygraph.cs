@@ -18,8 +18,6 @@ namespace Pelrerio.Libs
   {
     public const string SAMPLES_VARIABLE = "POLYGRAPH_SAMPLES";
     public static readonly Guid HidGuid = new Guid("4d1e55b2-f16f-11cf-88cb-001111000030");
-    // The polygraph's read command, sent as the output report [0, command, command].
-    public const byte READ_COMMAND = 0x52;
     public const short INPUT_REPORT_LENGTH = 65;
     public const short OUTPUT_REPORT_LENGTH = 65;
 
@@ -88,13 +86,14 @@ namespace Pelrerio.Libs
     }
 
     /// <summary>
-    /// Takes an output report; a read command makes the next reading the input report's reply.
+    /// Takes an output report [0, command, command]; the polygraph's read command, kept with its
+    /// protocol in swPolygraph, makes the next reading the input report's reply.
     /// </summary>
     public static bool Write(int handle, byte[] report, int length)
     {
       if (!IsOpen(handle) || length != OUTPUT_REPORT_LENGTH || report.Length < length)
         return false;
-      if (report[1] == READ_COMMAND && readings.Length > 0)
+      if (report[1] == USBPolygraph2.swPolygraph.READ_SENSORS_COMMAND && readings.Length > 0)
       {
         reply = readings[nextReading];
         nextReading = (nextReading + 1) % readings.Length;
