@@ -343,11 +343,11 @@ namespace USBPolygraph2
                 "Use Slider below to review exam."
             },
             {
-                "La macchina ha rilevato irregolarità.",
-                "Volete explain'any delle vostre " + 
-                    "risposte?",
-                "L'esame è piena.",
-                "Utilizzare cursore sotto di rivedere esame."
+                "La machine a détecté des irrégularités.",
+                "Voulez-vous expliquer l'une de vos " +
+                    "réponses?",
+                "L'examen est terminé.",
+                "Utilisez le curseur ci-dessous pour revoir l'examen."
             },
             {
                 "Die Maschine hat Unregelmäßigkeiten " +

@@ -27,6 +27,10 @@ namespace USBPolygraph2.Tests
             Assert.Equal("(C) 2023-" + DateTime.Now.Year + " Bramevex Inc. Tous droits internationaux réservés",
                 StandIn.Find<StatusStrip>(main, "statusStrip").Items[0].Text);
             Assert.Equal("La préparation du test", prep.Text);
+
+            swExamData exam = new swExamData(null, new Label(), 63, 90, new Button(), new Button());
+            exam.AddExamComplete();
+            Assert.Equal("L'examen est terminé.", exam.QData[2].sQuestion);
             main.Close();
         }
 
