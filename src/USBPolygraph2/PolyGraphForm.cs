@@ -209,9 +209,9 @@ namespace USBPolygraph2
             {
                iSkin = 0;
             }
-            else if (iSkin > range.nSkinMax)
+            else if (iSkin > range.nSkinMax - range.nSkinMin)
             {
-               iSkin = range.nSkinMax;
+               iSkin = range.nSkinMax - range.nSkinMin;
             }
             // Skin is shown inverted, so a larger offset from nSkinMin gives a lower percentage.
             // With min 100, max 500 and raw 300, the offset is 200 and the result is 100 -
@@ -355,8 +355,11 @@ namespace USBPolygraph2
       {
          // Crops the full-size drawing to the current form size. Exceptions raised here are caught
          // in DrawGraph.
+         Bitmap oldBitmap = curBitmap;
          curBitmap = bitmap.Clone(new Rectangle(0, 0, Width, Height), bitmap.PixelFormat);
          BackgroundImage = curBitmap;  // This is what actually writes graphics into the Form, that the User sees.  
+         if (oldBitmap != null)
+            oldBitmap.Dispose();
       }
 
 

@@ -119,6 +119,13 @@ namespace USBPolygraph2.Tests
 
             Assert.Empty(Form1.myPolygraph.data);
             Assert.Equal("Continue", StandIn.Find<Button>(screen, "butPause").Text);
+
+            // Each redraw releases the background it replaces.
+            screen.Width += 20;
+            Image shown = screen.BackgroundImage;
+            screen.Width += 20;
+            Assert.Equal(screen.Width, screen.BackgroundImage.Width);
+            Assert.ThrowsAny<Exception>(() => shown.Width);
             screen.Close();
         }
     
