@@ -683,10 +683,9 @@ namespace USBPolygraph2
                                 else
                                 {
                                     TimeSpan ts=flowWaitTime-dt;
-                                    // Shows whole seconds and the first digit of the milliseconds;
-                                    // with 5 ms left the string reads ".5", because ToString does
-                                    // not pad to three digits.
-                                    string waittime=ts.Seconds.ToString("00")+"."+ts.Milliseconds.ToString().Substring(0, 1);
+                                    // Shows whole seconds and tenths, the first digit of the
+                                    // milliseconds padded to three digits.
+                                    string waittime=ts.Seconds.ToString("00")+"."+ts.Milliseconds.ToString("000").Substring(0, 1);
                                     
                                     SetPromptText(sAnalyzeCQ+".."+waittime);
                                 }                            
@@ -708,7 +707,7 @@ namespace USBPolygraph2
                                 else
                                 {
                                     TimeSpan ts=flowWaitTime-dt;
-                                    string waittime=ts.Seconds.ToString("00")+"."+ts.Milliseconds.ToString().Substring(0, 1);
+                                    string waittime=ts.Seconds.ToString("00")+"."+ts.Milliseconds.ToString("000").Substring(0, 1);
                                     
                                     SetPromptText(sAnalyzeEQ+".."+waittime);
                                 }
