@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Pelrerio.Libs;
 using Xunit;
 
 namespace USBPolygraph2.Tests
@@ -29,15 +30,42 @@ namespace USBPolygraph2.Tests
         [Fact]
         public void NothingIsFoundOrRecordedWithoutAnAcceptedDevice()
         {
+            swPolygraph polygraph = null;
             foreach (string ids in new[] { null, "1234 5678" })
             {
                 StandIn.Plug(ids, "70 400 500");
-                swPolygraph polygraph = new swPolygraph();
+                polygraph = new swPolygraph();
                 polygraph.Start(IntPtr.Zero);
                 polygraph.RequestDataFromPolygraph();
                 Assert.False(polygraph.isUSBConnected());
                 Assert.Empty(polygraph.data);
             }
+
+            // A polygraph plugged in later is found by the next read.
+            StandIn.Plug(StandIn.ORIGINAL_IDS, "70 400 500");
+            polygraph.RequestDataFromPolygraph();
+            Assert.Equal(70, polygraph.data.Single().nPulse);
+        }
+
+        [Fact]
+        public void ReadingGoesOnAfterCloseAndDeviceChange()
+        {
+            StandIn.Plug(StandIn.ORIGINAL_IDS, "70 400 500");
+            swPolygraph polygraph = new swPolygraph();
+            polygraph.Start(IntPtr.Zero);
+            polygraph.RequestDataFromPolygraph();
+
+            // The next read after Close searches again and writes through the newly opened handle.
+            polygraph.Close();
+            polygraph.RequestDataFromPolygraph();
+
+            // A device change closes the old handle before the search opens a new one.
+            int handle = polygraph.toyList.Single().nHIDHandle;
+            polygraph.MessageProc(IntPtr.Zero, Constants.WM_DEVICECHANGE, IntPtr.Zero, IntPtr.Zero);
+            Assert.False(FileIOApiDeclarations.CloseHandle(handle));
+            polygraph.RequestDataFromPolygraph();
+
+            Assert.Equal(3, polygraph.data.Count);
         }
 
         [Fact]

@@ -66,6 +66,7 @@ private delegate void
     public swUSB()
     {
 	    bUsbConnected = false;
+	    bCanSendCommand = true;
 	    bStarted = false;
 	    nMakeActiveToyListToy = -1; // all if < 0
 	    ReadBufferSize = 0;
@@ -197,10 +198,9 @@ private delegate void
 		        {
 			        CloseHandle(toy.nReadHandle);
 		        }
-		        
+		        _MyDeviceManagement.StopReceivingDeviceNotifications(toy.ptrDeviceNotificationHandle);
 	        }
         }
-      _MyDeviceManagement.StopReceivingDeviceNotifications(_DeviceNotificationHandle);
     }
     catch (Exception e)
     {
@@ -276,9 +276,9 @@ private delegate void
       {
           // We need to check all toys in the list to see if we are only supposed to write to the active list toy
         bool proceed = false;
-        // A value of -1 sends to every detected toy. Any other value sends only while counter
-        // equals it.
-        if (nMakeActiveToyListToy == -1 || nMakeActiveToyListToy == counter)
+        // A value of -1 sends to every detected toy. Any other value sends only to the toy at that
+        // position in toyList.
+        if (nMakeActiveToyListToy == -1 || nMakeActiveToyListToy == toyListToy)
         {
             proceed = true;
         }
@@ -378,9 +378,9 @@ private delegate void
 
     public void sendToyCommandToDevice(byte toyCommand)
     {
-	    // This flag is cleared before each send. It is set again only by a successful read reply,
-	    // by ReceivedReadData, or by a search that finds a device. Without ReadAfterWrite, further
-	    // commands are dropped until the next search.
+	    // This flag is cleared before each send. While a device is connected and ReadAfterWrite is
+	    // set, it is set again only by a successful read reply, by ReceivedReadData, or by a search
+	    // that finds a device; otherwise no reply is awaited and it is set again after the send.
 	    if (!bCanSendCommand)
 	    {
 	        return;
@@ -389,6 +389,10 @@ private delegate void
 	    {
 		    bCanSendCommand = false;
 		    ReadAndWriteToyCommandToDevice(toyCommand);
+		    if (!bUsbConnected || (flags0 & USBFLAGS0.ReadAfterWrite) == 0)
+		    {
+		        bCanSendCommand = true;
+		    }
 	    }
 	    catch (Exception e)
 	    {
@@ -403,9 +407,10 @@ private delegate void
       {
         switch (msg)
         {
-          // Any device arrival or removal clears the list and repeats the full search. Other
-          // messages are ignored.
+          // Any device arrival or removal closes the toys' handles, clears the list and repeats the
+          // full search. Other messages are ignored.
           case WM_DEVICECHANGE:
+          Shutdown();
           toyList.Clear();
           FindTheHid();
         break;
@@ -419,6 +424,7 @@ private delegate void
 
     protected internal void OnDeviceChange(Message m)
     {
+      Shutdown();
       toyList.Clear();
         FindTheHid();
     }
@@ -573,10 +579,11 @@ private delegate void
         foreach (Toy toy in toyList)
         {
             // Toys are matched by their position in the device path list, not by path. A repeat
-            // only marks the existing toy detected again and keeps its stored handles.
+            // marks the existing toy detected again and gives it the newly opened handle.
             if (toy.nDevicePathMemberIndex == index)
             {
                 toy.bDetected = true;
+                toy.nHIDHandle = nHIDHandle;
                 
                 return true; // already there
             }
