@@ -1,4 +1,7 @@
-using System;using System.Collections.Generic;using System.Text;namespace Pelrerio.Libs{
+using System;
+
+namespace Pelrerio.Libs
+{
     /// <summary>
     /// One matching device from a search. A handle of 0 is not open, and nDevicePathMemberIndex is
     /// the device's position in that search's path list.
