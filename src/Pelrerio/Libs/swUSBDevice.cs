@@ -4,8 +4,7 @@ namespace Pelrerio.Libs
   /// One accepted device. The IDs are hex strings, and the numeric copies stay 0 until swUSB.Init
   /// parses them.
   /// </summary>
-  public class
-    swUSBDevice
+  public class swUSBDevice
   {
   
     public string sProductName;
