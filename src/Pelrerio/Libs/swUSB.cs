@@ -1,46 +1,36 @@
-using System;using System.Collections.Generic;using System.Diagnostics;using System.Drawing;using System.Reflection;using System.Runtime.InteropServices;using System.Windows.Forms;using static Pelrerio.Libs.FileIOApiDeclarations;using static Pelrerio.Libs.HidApiDeclarations;using static Pelrerio.Libs.Constants;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using static Pelrerio.Libs.FileIOApiDeclarations;
+using static Pelrerio.Libs.HidApiDeclarations;
+using static Pelrerio.Libs.Constants;
+
 namespace Pelrerio.Libs
 { 
 /// <summary>
 /// Finds HID devices whose vendor and product IDs appear in the list passed to Init. It keeps one
 /// Toy per matching device path and writes commands to them.
 /// </summary>
-public class
-  swUSB
+public class swUSB
 {
-private delegate void
-  ReadInputReportDelegate(int readHandle, int hidHandle, ref bool myDeviceDetected, ref byte[] readBuffer, ref bool success);
-
-
-
-
-
+private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref bool myDeviceDetected, ref byte[] readBuffer, ref bool success);
 
   public bool legalDirectionPressed;
   public int counter;
 
-
-
-
-
-
-
-
   /// <summary>
   /// These are bit flags that can be combined, and they are tested with &amp;.
   /// </summary>
-  public enum
-  USBFLAGS0
+  public enum USBFLAGS0
   {
     None = 0,
     AllowMultipleDevices = 1,
     ReadAfterWrite = 2,
   };
-
-
-
-
-
 
   Hid _MyHID = new Hid();
   Debugging _MyDebugging = new Debugging();
@@ -76,8 +66,6 @@ private delegate void
     {
 	    ReadBufferSize = size;
     }
-
-
 
     // Indicates if the HID device is connected.
     public bool isUSBConnected()
@@ -137,12 +125,6 @@ private delegate void
       HandleException(MethodBase.GetCurrentMethod().ToString(), e);
     }
   }
-
-
-
-
-
-
 
   void GetInputReportBufferSize()
   {
@@ -429,10 +411,6 @@ private delegate void
         FindTheHid();
     }
 
-
-
-   
- 
     public void debugString(string str)
     {
       
@@ -594,9 +572,6 @@ private delegate void
 
     }
 
-
-
-
     void ExchangeFeatureReports()
     {
     // Performs a transfer of feature reports with the device.
@@ -723,13 +698,6 @@ private delegate void
     }
   }
 
-
-
-
-
-    
-
-
     public static void testUsbState()
     {
         bool success =true;
@@ -738,8 +706,6 @@ private delegate void
     {
         const string message = "Stiker is unplugged!!\n\nPlease check that the STRIKER usb toy is plugged in.";
         const string caption = "Striker is unplugged";
-
-            
 
       var result = MessageBox.Show(message, caption, MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation);
         if (result == DialogResult.Cancel)
