@@ -234,7 +234,7 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
       byte[] inputReportBuffer;
       // Byte 0 is report ID 0 and the command fills bytes 1 and 2, so the report must be at least
       // 3 bytes long. A shorter one throws, and HandleException reports it.
-      byte[] outputReportBuffer = new byte[_MyHID.Capabilities.OutputReportByteLength - 1 + 1];
+      byte[] outputReportBuffer = new byte[_MyHID.Capabilities.OutputReportByteLength];
 
       outputReportBuffer[0] = 0;
       outputReportBuffer[1] = toyCommand;
@@ -295,7 +295,7 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
                   if ((flags0 & USBFLAGS0.ReadAfterWrite) != 0)
 		    {
                     {
-                      inputReportBuffer = new byte[_MyHID.Capabilities.InputReportByteLength - 1 + 1];
+                      inputReportBuffer = new byte[_MyHID.Capabilities.InputReportByteLength];
 
                       // Get an Input report.
                       Hid.InputReportViaControlTransfer myInputReport = new Hid.InputReportViaControlTransfer();
@@ -453,7 +453,7 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
 
       // Create a Security.Attributes structure for CreateFile.
       Security.lpSecurityDescriptor = 0;
-      Security.bInheritHandle = Convert.ToInt32(true);
+      Security.bInheritHandle = 1;
       // Win32 requires nLength to hold the structure's size.
       Security.nLength = Marshal.SizeOf(Security);
 
@@ -463,8 +463,6 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
       // Accepts: A System.Guid object for storing the GUID.
       // ***
       HidD_GetHidGuid(ref hdGuid);
-
-      string GuidString = hdGuid.ToString();
 
       if (_MyDeviceManagement.FindDeviceFromGuid(hdGuid, ref deviceStrArr))
       {
@@ -584,11 +582,10 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
       Hid.InFeatureReport myInFeatureReport = new Hid.InFeatureReport();
       Hid.OutFeatureReport myOutFeatureReport = new Hid.OutFeatureReport();
 
-      writeBuffer = new byte[(int)_MyHID.Capabilities.FeatureReportByteLength];
+      writeBuffer = new byte[_MyHID.Capabilities.FeatureReportByteLength];
       writeBuffer[0] = 0;
       writeBuffer[1] = 0;
-      // 128 is 0x80, so only bit 7 is set.
-      writeBuffer[2] = Convert.ToByte(128); // Raise bit 7 to enable the LED
+      writeBuffer[2] = 0x80; // Raise bit 7 to enable the LED
 
       detected = myOutFeatureReport.Write(writeBuffer, _HIDHandle);
 
@@ -608,7 +605,7 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
             }
       }
 
-      readBuffer = new byte[(int)_MyHID.Capabilities.FeatureReportByteLength];
+      readBuffer = new byte[_MyHID.Capabilities.FeatureReportByteLength];
 
       // Read a Feature report.
       myInFeatureReport.Read(_ReadHandle, _HIDHandle, ref bUsbConnected, ref readBuffer, ref detected);
@@ -643,11 +640,11 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
     try
     {
       byte[] inputReportBuffer;
-      byte[] outputReportBuffer = new byte[_MyHID.Capabilities.OutputReportByteLength - 1 + 1];
+      byte[] outputReportBuffer = new byte[_MyHID.Capabilities.OutputReportByteLength];
 
       outputReportBuffer[0] = 0;
       outputReportBuffer[1] = 0;
-      outputReportBuffer[2] = Convert.ToByte(128); // Raise bit 7 to enable the LED
+      outputReportBuffer[2] = 0x80; // Raise bit 7 to enable the LED
 
       // Write an Output report.
       Hid.OutputReportViaControlTransfer myOutputReportViaControlTransfer = new Hid.OutputReportViaControlTransfer();
@@ -669,7 +666,7 @@ private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, ref
         }
       }
 
-      inputReportBuffer = new byte[_MyHID.Capabilities.InputReportByteLength - 1 + 1];
+      inputReportBuffer = new byte[_MyHID.Capabilities.InputReportByteLength];
 
       // Get an Input report.
       Hid.InputReportViaControlTransfer myInputReport = new Hid.InputReportViaControlTransfer();
