@@ -220,7 +220,7 @@ namespace USBPolygraph2
             nCurSubState=st;
         }
         
-        public int GetCurentDataIndex()
+        public int GetCurrentDataIndex()
         {            
             // lastIndex points one past the newest sample, so this is the index of the latest
             // recorded sample and is -1 before any data arrives.
@@ -264,7 +264,7 @@ namespace USBPolygraph2
                                   a.bResponse=leftClicked;
                                   // The answer index is recorded, but the window used for scoring
                                   // ends when the analyze delay expires, not at the click.
-                                  a.nDataAnsweredIndex=GetCurentDataIndex();
+                                  a.nDataAnsweredIndex=GetCurrentDataIndex();
 
                                   hidePromptButtons();
                                   SetPromptText(sAnalyzeCQ+"...");
@@ -277,7 +277,7 @@ namespace USBPolygraph2
 
                            case swExamDatum.QType.Q_EXAM:
                                   a.bResponse=leftClicked;
-                                  a.nDataAnsweredIndex=GetCurentDataIndex();
+                                  a.nDataAnsweredIndex=GetCurrentDataIndex();
                                   hidePromptButtons();
                                   SetPromptText(sAnalyzeEQ+"...");
                                   ChangeSubState(SUBSTATE.WAIT_FOR_TIME_DELAY);
@@ -637,19 +637,19 @@ namespace USBPolygraph2
                                   // Start index is taken both before and after the prompt is
                                   // shown; the second read is the one kept, so the window starts
                                   // after the buttons appear.
-                                  a.nDataStartIndex=GetCurentDataIndex();                                 
+                                  a.nDataStartIndex=GetCurrentDataIndex();                                 
                                   SetPromptText(a.sQuestion);
                                   setPromptButtons(sYes, sNo);
                                   ChangeSubState(SUBSTATE.WAIT_FOR_USER_INPUT);
-                                  a.nDataStartIndex=GetCurentDataIndex();
+                                  a.nDataStartIndex=GetCurrentDataIndex();
                                   break;
 
                            case swExamDatum.QType.Q_EXAM:
-                                  a.nDataStartIndex=GetCurentDataIndex();
+                                  a.nDataStartIndex=GetCurrentDataIndex();
                                   SetPromptText(a.sQuestion);
                                   setPromptButtons(sYes, sNo);
                                   ChangeSubState(SUBSTATE.WAIT_FOR_USER_INPUT);
-                                  a.nDataStartIndex=GetCurentDataIndex();
+                                  a.nDataStartIndex=GetCurrentDataIndex();
                                 break;
                             
                         }
@@ -677,7 +677,7 @@ namespace USBPolygraph2
 
                                 if (dt>=flowWaitTime)
                                 {
-                                    a.nDataEndIndex=GetCurentDataIndex();                                                                    
+                                    a.nDataEndIndex=GetCurrentDataIndex();                                                                    
                                     NextQuestion();
                                 }
                                 else
@@ -700,7 +700,7 @@ namespace USBPolygraph2
                                 {
                                     // The window end is taken when the delay expires, before
                                     // scoring, so CalculateDeception sees the full range.
-                                    a.nDataEndIndex=GetCurentDataIndex();                                    
+                                    a.nDataEndIndex=GetCurrentDataIndex();                                    
                                     CalculateDeception();
                                     NextQuestion();
                                 }

@@ -24,7 +24,7 @@ namespace USBPolygraph2
         public const byte READ_SENSORS_COMMAND = 0x52;
 
         public swObjectList<swPolyGraphData> data = new swObjectList<swPolyGraphData>();
-        // One past the newest sample, so swExamData.GetCurentDataIndex gives the newest one.
+        // One past the newest sample, so swExamData.GetCurrentDataIndex gives the newest one.
         public int lastIndex;
         public int lastPulse;
         public int lastSkin;
