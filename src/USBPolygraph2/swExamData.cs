@@ -596,7 +596,7 @@ namespace USBPolygraph2
             if (QData==null) return;
             if (bPaused)
             {
-                flowWaitTime=DateTime.Now.AddSeconds(ANALYZE_TIME_SEC);;
+                flowWaitTime=DateTime.Now.AddSeconds(ANALYZE_TIME_SEC);
                 return;
             }
             if (nCurExamDatum<QData.Count)
@@ -794,7 +794,7 @@ namespace USBPolygraph2
                 sMale=Form1.localized.Female_Array[lng];
             }
           
-            if (((Form1.rand.Next() & 1)!=0)==false)
+            if ((Form1.rand.Next() & 1)==0)
             {
                  QData.Add(new swExamDatum(swExamDatum.QType.Q_CONTROL, sAreYouA+" "+sMale+"?", false, false)); 
             }
@@ -802,7 +802,7 @@ namespace USBPolygraph2
             string str=Form1.gameInfo.sSubject;
             if (str!=null && str.Length>0)
             {
-                if (((Form1.rand.Next() & 1)!=0)==false)
+                if ((Form1.rand.Next() & 1)==0)
                 {
                     // Only the first word of the subject name is used in the question.
                     int a=str.IndexOf(" ");
