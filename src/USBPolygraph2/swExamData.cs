@@ -429,7 +429,7 @@ namespace USBPolygraph2
             {
                 fTruthPoints+=14;
             }
-            else if (nPulseDiff>=BAD_BIAS)
+            else if (nPulseDiff>=10)
             {
                 fTruthPoints+=10.5f;
             }
@@ -437,7 +437,7 @@ namespace USBPolygraph2
             {
                 fTruthPoints+=7;
             }
-            else if (nPulseDiff>=GOOD_BIAS)
+            else if (nPulseDiff>=1)
             {
                 fTruthPoints+=3.5f;
             }
@@ -484,7 +484,7 @@ namespace USBPolygraph2
             {
                 fTruthPoints+=11;
             }
-            else if (nSkinDiff>=BAD_BIAS)
+            else if (nSkinDiff>=10)
             {
                 fTruthPoints+=8.25f;
             }
@@ -492,7 +492,7 @@ namespace USBPolygraph2
             {
                 fTruthPoints+=5.5f;
             }
-            else if (nSkinDiff>=GOOD_BIAS)
+            else if (nSkinDiff>=1)
             {
                 fTruthPoints+=2.75f;
             }
