@@ -164,7 +164,7 @@ namespace USBPolygraph2
          }
       }
 
-      private void drawPulseSkinBreathTooStrip()
+      private void drawPulseSkinBreathToolStrip()
       {
          if (Form1.myPolygraph.isUSBConnected())
          {
@@ -216,7 +216,7 @@ namespace USBPolygraph2
             // Skin is shown inverted, so a larger offset from nSkinMin gives a lower percentage.
             // With min 100, max 500 and raw 300, the offset is 200 and the result is 100 -
             // 20000/400 = 50%.
-            float iSkin2 = 100 - (100 * iSkin) / (float)(range.nSkinMax - range.nSkinMin);
+            float skinPercent = 100 - (100 * iSkin) / (float)(range.nSkinMax - range.nSkinMin);
 
 
             int iBreath = Form1.myPolygraph.lastBreath;
@@ -224,7 +224,7 @@ namespace USBPolygraph2
             {
                iBreath = range.nBreathMax;
             }
-            float iBreath2 = 0;
+            float breathPercent = 0;
             if (Form1.myPolygraph.nDeviceConnectedIndex == 0)
             {
                iBreath -= range.nBreathMin;
@@ -238,15 +238,15 @@ namespace USBPolygraph2
                }
                // Device 0 scales breath between min and max: min 200, max 600, raw 400 gives
                // 200/400 = 50%. Other devices scale from zero: raw 300 of max 600 gives 50%.
-               iBreath2 = 100 * (float)iBreath / (float)(range.nBreathMax - range.nBreathMin);
+               breathPercent = 100 * (float)iBreath / (float)(range.nBreathMax - range.nBreathMin);
             }
             else
             {
-               iBreath2 = (100 * (float)iBreath) / (float)(range.nBreathMax);
+               breathPercent = (100 * (float)iBreath) / (float)(range.nBreathMax);
             }
             toolStripPulse.Text = strPulse + ": " + pulseText;
-            toolStripSkin.Text = strSkinGalv + ": " + ((int)iSkin2).ToString() + "%";
-            toolStripBreath.Text = strBreath + ": " + ((int)iBreath2).ToString() + "%";
+            toolStripSkin.Text = strSkinGalv + ": " + ((int)skinPercent).ToString() + "%";
+            toolStripBreath.Text = strBreath + ": " + ((int)breathPercent).ToString() + "%";
          }
          else
          {
@@ -263,7 +263,7 @@ namespace USBPolygraph2
          if (bOpenExam)
          {
             pollPolygraph();
-            drawPulseSkinBreathTooStrip();
+            drawPulseSkinBreathToolStrip();
             drawGraph.UpdateGraph();
             DrawGraph();
             return;
@@ -300,7 +300,7 @@ namespace USBPolygraph2
             butBodyLanguage.Left = Width / 2 - butBodyLanguage.Width / 2;
             butBodyLanguage.Top = (Height) - butBodyLanguage.Height - 60;
          }
-         drawPulseSkinBreathTooStrip();
+         drawPulseSkinBreathToolStrip();
          drawGraph.UpdateGraph();
          DrawGraph();
       }
