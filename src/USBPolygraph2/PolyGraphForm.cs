@@ -107,7 +107,7 @@ namespace USBPolygraph2
          {
             examData = new swExamData(this, labelPrompt, 63, 90, butLeft, butRight);
             examData.AddInstructions();
-            examData.AddControlQuestions(5);
+            examData.AddControlQuestions(swExamData.nNumControlQuestions);
             examData.AddCalculatingBaselines();
             examData.AddExamQuestions(Form1.gameInfo.questionList);
             examData.AddExamComplete();
@@ -238,11 +238,11 @@ namespace USBPolygraph2
                }
                // Device 0 scales breath between min and max: min 200, max 600, raw 400 gives
                // 200/400 = 50%. Other devices scale from zero: raw 300 of max 600 gives 50%.
-               breathPercent = 100 * (float)iBreath / (float)(range.nBreathMax - range.nBreathMin);
+               breathPercent = 100 * (float)iBreath / (range.nBreathMax - range.nBreathMin);
             }
             else
             {
-               breathPercent = (100 * (float)iBreath) / (float)(range.nBreathMax);
+               breathPercent = 100 * (float)iBreath / range.nBreathMax;
             }
             toolStripPulse.Text = strPulse + ": " + pulseText;
             toolStripSkin.Text = strSkinGalv + ": " + ((int)skinPercent).ToString() + "%";
@@ -270,7 +270,7 @@ namespace USBPolygraph2
          }
 
          pollPolygraph();
-         examData.Update(tmrUSBPoll.Interval / Pelrerio.KDateTime.MS_PER_SECOND, bPaused);
+         examData.Update(tmrUSBPoll.Interval / KDateTime.MS_PER_SECOND, bPaused);
          if (examData.bTestComplete)
          {
             trackBarQASlider.Left = Width / 2 - trackBarQASlider.Width / 2;
