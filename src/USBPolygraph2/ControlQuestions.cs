@@ -87,7 +87,7 @@ namespace USBPolygraph2
 
         public void ClearSelect()
         {
-            for (int i = 0; i < (int)cqList.Count; ++i)
+            for (int i = 0; i < cqList.Count; ++i)
             {
                 cqList[i].bIsSelected = false;
             }

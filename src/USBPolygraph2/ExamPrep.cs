@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace USBPolygraph2
 {
@@ -28,7 +27,7 @@ namespace USBPolygraph2
             butBack.Text = Form1.localized.Back_Array[i];
             butNext.Text = Form1.localized.Next_Array[i];
             butHelp.Text = Form1.localized.Help_Array[i];
-            base.Text = Form1.localized.Exam_PrepTxt_Array[i];
+            Text = Form1.localized.Exam_PrepTxt_Array[i];
             txt.TextAlign = ContentAlignment.MiddleCenter;
             txt.Text = Form1.localized.Exam_Prep_Array[i];
         }
