@@ -22,7 +22,7 @@ namespace USBPolygraph2
         public void setUILanguage()
         {
             int i = (int)Form1.localized.mLanguage;
-            base.Text = Form1.localized.Case_Info_Array[i];
+            Text = Form1.localized.Case_Info_Array[i];
             labelCaseName.Text = Form1.localized.CaseName_Array[i];
             labelSubject.Text = Form1.localized.SubjectName_Array[i];
             rbMale.Text = Form1.localized.Male_Array[i];

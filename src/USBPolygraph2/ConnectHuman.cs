@@ -19,7 +19,7 @@ namespace USBPolygraph2
             butBack.Text = Form1.localized.Back_Array[i];
             butNext.Text = Form1.localized.Next_Array[i];
             butHelp.Text = Form1.localized.Help_Array[i];
-            base.Text = Form1.localized.ConnectHumanTxt_Array[i];
+            Text = Form1.localized.ConnectHumanTxt_Array[i];
             txt.Text = Form1.localized.Connect_Human_Array[i];
         }
 

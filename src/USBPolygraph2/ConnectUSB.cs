@@ -28,7 +28,7 @@ namespace USBPolygraph2
             butBack.Text = Form1.localized.Back_Array[i];
             butNext.Text = Form1.localized.Next_Array[i];
             butHelp.Text = Form1.localized.Help_Array[i];
-            base.Text = Form1.localized.Connect_USBTxt_Array[i];
+            Text = Form1.localized.Connect_USBTxt_Array[i];
             txt.Text = Form1.localized.Connect_USB_Array[i] + (Form1.myPolygraph.isUSBConnected()
                 ? Form1.localized.PolyGraph_Connected_Array[i]
                 : Form1.localized.PolyGraph_Not_Connected_Array[i]);

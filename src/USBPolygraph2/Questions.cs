@@ -19,7 +19,7 @@ namespace USBPolygraph2
         public void setUILanguage()
         {
             int i = (int)Form1.localized.mLanguage;
-            base.Text = Form1.localized.Questions_Array[i];
+            Text = Form1.localized.Questions_Array[i];
             labelIntro.Text = Form1.localized.Questions_Intro_Array[i];
             butAdd.Text = Form1.localized.Add_Array[i];
             labelExamQuestions.Text = Form1.localized.ExamQuestions_Array[i];
