@@ -175,7 +175,7 @@ namespace USBPolygraph2
             swPolyGraphSensorRange range = Form1.myPolygraph.getMinMaxSensorValues();
             // Device index 0 shows a numeric pulse. Other devices show only a signal code: "--"
             // above nPulseMax, "++" for 55 to 148, "-+" otherwise.
-            if (Form1.myPolygraph.nDeviceConnectedIndex == 0)  // original USB
+            if (Form1.myPolygraph.nDeviceConnectedIndex == swPolygraph.DEVICE_ORIGINAL_USB)
             {
                if (iPuls > range.nPulseMax)
                {
@@ -225,7 +225,7 @@ namespace USBPolygraph2
                iBreath = range.nBreathMax;
             }
             float breathPercent = 0;
-            if (Form1.myPolygraph.nDeviceConnectedIndex == 0)
+            if (Form1.myPolygraph.nDeviceConnectedIndex == swPolygraph.DEVICE_ORIGINAL_USB)
             {
                iBreath -= range.nBreathMin;
                if (iBreath < 0)
